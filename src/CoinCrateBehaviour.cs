@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class CoinCrateBehaviour : MonoBehaviour
+{
+    /// <summary>
+    /// Coins held by this crate; defaults to ten when not set.
+    /// </summary>
+    public int  coinCount   = 10;
+}

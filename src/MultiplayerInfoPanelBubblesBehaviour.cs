@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// No members, so the component adds no behaviour where attached.
+/// </summary>
+public class MultiplayerInfoPanelBubblesBehaviour : MonoBehaviour
+{
+}

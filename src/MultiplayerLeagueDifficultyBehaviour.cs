@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+
+/// <summary>
+/// No members, so the component adds no behaviour where attached.
+/// </summary>
+public class MultiplayerLeagueDifficultyBehaviour : MonoBehaviour
+{
+}

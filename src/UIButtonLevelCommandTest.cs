@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class UIButtonLevelCommandTest : MonoBehaviour
+{
+	public string levelName;
+
+	void OnClick()
+	{
+
+	}
+}
