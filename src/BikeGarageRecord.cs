@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SocialPlatforms;
 
 /// <summary>
 /// Display data for one bike; Icon is the sprite name used to look up all its pictures.

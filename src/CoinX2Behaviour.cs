@@ -1,3 +1,4 @@
+using jalnemex;
 using jalnemex.SimpleJSON;
 using UnityEngine;
 

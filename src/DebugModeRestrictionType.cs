@@ -1,5 +1,4 @@
 using UnityEngine;
-using MultiLib.GameInitialisation;
 
 /// <summary>
 /// Whatevs is 0, the default for any unset field of this type.

@@ -100,3 +100,11 @@ public enum FinishLineRacerType
     AI_1 = 2,
     AI_2 = 3
 }
+
+public enum RaceDifficultyLevel
+{
+    Easy,
+    Medium,
+    Hard,
+    Extreme
+}

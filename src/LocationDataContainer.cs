@@ -3,6 +3,19 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
+/// The serialized locations, one entry per location type.
+/// </summary>
+public class LocationDataContainer : ScriptableObject
+{
+    public List<LocationDataEntry> entries;
+
+    public LocationDataEntry GetLocationDataByType(LocationType type)
+    {
+        return entries.Find(entry => entry.type == type);
+    }
+}
+
+/// <summary>
 /// One serialized location: resource paths for its effects, start texture and cubemap, plus its
 /// per-zone particle settings.
 /// </summary>

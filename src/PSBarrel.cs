@@ -1,4 +1,5 @@
 using UnityEngine;
+using jalnemex;
 using jalnemex.SimpleJSON;
 
 public class PSBarrel : MonoBehaviour, ISaveable {

@@ -1,0 +1,14 @@
+public enum GiftState
+{
+    Hidden,
+    Collected,
+    Expired,
+    Locked,
+    Available
+}
+
+public enum GiftBoxUsage
+{
+    NotUsed,
+    Used
+}

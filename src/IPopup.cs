@@ -1,0 +1,7 @@
+/// <summary>
+/// A popup that UIManager shows over a screen.
+/// </summary>
+public interface IPopup
+{
+	GameScreenType GetPopupScreenType();
+}

@@ -1,0 +1,4 @@
+public class LevelLineupManager
+{
+    public static LevelData data = new LevelData();
+}
