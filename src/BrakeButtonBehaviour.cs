@@ -14,6 +14,7 @@ public class BrakeButtonBehaviour : MonoBehaviour, IPointerDownHandler
 		{
 				if (_switchToGame)
 				{
+						_switchToGame = false;
 						if (LevelLineupManager.data.IsSelectedMultiplayer())
 						{
 								UIManager.SwitchScreen(GameScreenType.MultiplayerGame, null);
