@@ -26,7 +26,7 @@ public class BombExplosion : MonoBehaviour {
 				distance.x = (Mathf.Sign(distance.x) * (radius - Mathf.Abs(distance.x))) / radius;
 				distance.y = (Mathf.Sign(distance.y) * (radius - Mathf.Abs(distance.y))) / radius;
 				
-				colliders[i].GetComponent<Rigidbody2D>().AddForce(distance * force);
+				colliders[i].attachedRigidbody.AddForce(distance * force);
 			}
 		}
 		

@@ -134,14 +134,18 @@ public class EngineScriptsTests : EngineTest
         trigger.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(Make("Rock")));
         Assert.Equal(Vector2.zero, crate.GetComponent<Rigidbody2D>().totalForce);
 
-        GameObject bike = Make("Bike");
+        GameObject bike = Make("Bike", null, typeof(Rigidbody2D));
         bike.tag = "Player";
+        bike.transform.position = new Vector3(-4, 0, 0);
+        Make("Wheel", bike.transform, typeof(Collider2D));
         trigger.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(bike));
         trigger.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(bike));
         Vector2 push = crate.GetComponent<Rigidbody2D>().totalForce;
         Near(60f, push.x);
         Near(-50f, push.y);
         Assert.Equal(Vector2.zero, sensor.GetComponent<Rigidbody2D>().totalForce);
+        Near(-60f, bike.GetComponent<Rigidbody2D>().totalForce.x);
+        Near(100f, bike.GetComponent<Rigidbody2D>().totalForce.y);
 
         Frames(9);
         Assert.True(first != null && trigger != null);
