@@ -33,7 +33,6 @@ public enum GameScreenType
 
 public enum PopupType
 {
-    None,
     PopupBikeUnlocked,
     PopupDoubleCoinWeekend,
     PopupDownloadLatestVersion,

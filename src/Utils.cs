@@ -8,14 +8,18 @@ public static class Utils
 {
     public enum LogType
     {
-        DEBUG,
-        WARNING,
-        ERROR
+        DEBUG
     }
 
-    public static void Log(string message, LogType type, bool showStackTrace = false)
+    /// <summary>
+    /// A message logged with toConsole false is dropped.
+    /// </summary>
+    public static void Log(string message, LogType type, bool toConsole = true)
     {
-        Debug.Log(type + ": " + message + (showStackTrace ? Environment.NewLine + Environment.StackTrace : string.Empty));
+        if (toConsole)
+        {
+            Debug.Log(type + ": " + message);
+        }
     }
 
     /// <summary>

@@ -19,9 +19,9 @@ public class ScreensTests : EngineTest
     {
         foreach (PopupType type in Enum.GetValues(typeof(PopupType)))
         {
-            var expected = type == PopupType.None ? GameScreenType.Levels : Enum.Parse<GameScreenType>(type.ToString());
-            Assert.Equal(expected, new Popup { Type = type }.GetPopupScreenType());
+            Assert.Equal(Enum.Parse<GameScreenType>(type.ToString()), new Popup { Type = type }.GetPopupScreenType());
         }
+        Assert.Equal(GameScreenType.Levels, new Popup { Type = (PopupType)99 }.GetPopupScreenType());
 
         var popup = new Popup { Prefab = "Popups/Shop", Type = PopupType.PopupShop, ScreenType = GameScreenType.Game, priority = PopupPriority.High, Param = "coins" };
         var loaded = new Popup();
