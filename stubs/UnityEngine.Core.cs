@@ -334,8 +334,7 @@ namespace UnityEngine
 
         private static IEnumerable<Behaviour> Running()
         {
-            return SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.components.ToArray())
-                .OfType<Behaviour>().Where(b => b.enabled && b.awoken && !b.destroyed && b.gameObject.activeInHierarchy).ToArray();
+            return Object.FindObjectsOfType<Behaviour>().Where(b => b.enabled && b.awoken && !b.destroyed).ToArray();
         }
 
         private static void Remove(Object o)
