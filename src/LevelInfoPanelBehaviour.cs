@@ -16,6 +16,11 @@ public class LevelInfoPanelBehaviour : MonoBehaviour {
     /// with a Text child, or Find returns null and this throws.
     /// </summary>
     private void Awake() {
+        // A setter may have run Awake already while the panel was inactive; the positions read then
+        // stay, since a setter may have moved the coin panel since.
+        if (_coinText != null) {
+            return;
+        }
         _difficultyPanel = transform.Find("DifficultyPanel");
         _coinPanel = transform.Find("CoinPanel");
         

@@ -117,7 +117,7 @@ public class LevelsBikeInfoPanelBehaviour : MonoBehaviour
   }
   private void Clear()
   {
-    LevelsBikeRequirementRowBehaviour[] reqRow = _container.GetComponentsInChildren<LevelsBikeRequirementRowBehaviour>();
+    LevelsBikeRequirementRowBehaviour[] reqRow = _container.GetComponentsInChildren<LevelsBikeRequirementRowBehaviour>(true);
     // Detaching first empties the container at once, since Destroy only takes effect at the end of
     // the frame.
     _container.DetachChildren();

@@ -1,6 +1,6 @@
 // Stand-in for the DOTween tween library (DG.Tweening namespace): tweens and sequences that move
 // their values over their duration as the engine stand-in's frames pass, with relative values,
-// loops (Restart and Yoyo) and completion callbacks. Easing is linear.
+// loops (Restart and Yoyo), completion callbacks and safe mode. Easing is linear.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -117,7 +117,12 @@ namespace DG.Tweening
     {
         internal static readonly List<Tween> active = new List<Tween>();
 
-        public static void Init(bool recycleAllByDefault, bool useSafeMode, LogBehaviour logBehaviour) { }
+        internal static bool safeMode;
+
+        public static void Init(bool recycleAllByDefault, bool useSafeMode, LogBehaviour logBehaviour)
+        {
+            safeMode = useSafeMode;
+        }
 
         public static Sequence Sequence() => Add(new Sequence());
 
@@ -142,7 +147,10 @@ namespace DG.Tweening
         {
             foreach (Tween t in active.ToArray())
             {
-                if (!t.killed) t.Advance(deltaTime);
+                if (t.killed) continue;
+                // Safe mode stops a tween that fails (its target is missing, say) and goes on.
+                try { t.Advance(deltaTime); }
+                catch (Exception) when (safeMode) { t.Kill(); }
             }
         }
     }

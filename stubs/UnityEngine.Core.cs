@@ -300,6 +300,7 @@ namespace UnityEngine
             Time.deltaTime = 0f;
             Time.timeScale = 1f;
             DG.Tweening.DOTween.active.Clear();
+            DG.Tweening.DOTween.safeMode = false;
         }
 
         /// <summary>One frame: Start, Update, LateUpdate, due Invoke calls, tweens, then removals.</summary>

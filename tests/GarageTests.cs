@@ -111,5 +111,12 @@ public class GarageTests : EngineTest
         info.Init(BikeLineupManager.data.GetBike(1));
         Assert.True(!requirements.activeSelf && unlocked.activeSelf);
         Assert.True(container.GetChild(0).Find("RequirementToggle").GetComponent<Toggle>().isOn);
+
+        Transform unlockedBikeRow = container.GetChild(0);
+        info.Init(BikeLineupManager.data.GetBike(4));
+        Frames(1);
+        Assert.True(unlockedBikeRow == null);
+        Assert.Equal(1, container.childCount);
+        Assert.Equal("6/30", container.GetChild(0).Find("RequirementToggle/Label").GetComponent<Text>().text);
     }
 }

@@ -110,12 +110,14 @@ public class ProgressTests : EngineTest
         var coins = Add<Text>("Text", Make("CoinPanel", panel.transform).transform);
         Transform coinPanel = coins.transform.parent;
         coinPanel.localPosition = new Vector3(5, 20, 0);
+        panel.SetActive(false);
         var info = panel.AddComponent<LevelInfoPanelBehaviour>();
         info.SetCoint(250);
         Assert.Equal("250", coins.text);
 
         info.SetDifficulty(RaceDifficultyLevel.Easy);
         Assert.Equal((string.Empty, Color.green, 30f), (difficulty.text, difficulty.color, coinPanel.localPosition.y));
+        panel.SetActive(true);
         info.SetDifficulty(RaceDifficultyLevel.Medium);
         Assert.Equal((string.Empty, Color.yellow, 30f), (difficulty.text, difficulty.color, coinPanel.localPosition.y));
         info.SetDifficulty(RaceDifficultyLevel.Hard);

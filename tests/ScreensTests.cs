@@ -108,7 +108,6 @@ public class ScreensTests : EngineTest
         UIManager.ToggleScreen(GameScreenType.PopupNameInput, true);
         Assert.Equal(string.Empty, input.text);
         popup.Find("LaterButton").GetComponent<Button>().onClick.Invoke();
-        MultiplayerManager.CallChangeNameCallback();
         Assert.False(UIManager.IsScreenActive(GameScreenType.PopupNameInput));
         Assert.Equal(2, MultiplayerManager.ChangedName);
         Assert.Equal(2, callbacks);
