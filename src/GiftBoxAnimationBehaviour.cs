@@ -42,7 +42,7 @@ public class GiftBoxAnimationBehaviour : MonoBehaviour {
     public System.Action OnUnlockingCompleted;
     public System.Action OnOpeningShown;
     
-    private static int _openingPlaying;
+    private int _openingPlaying;
     
     private Animator _animator;
 }

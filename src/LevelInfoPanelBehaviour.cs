@@ -54,7 +54,7 @@ public class LevelInfoPanelBehaviour : MonoBehaviour {
                 break;
         
             case RaceDifficultyLevel.Hard:
-                difficultyName = Lang.Get("UI:Extreme");
+                difficultyName = Lang.Get("UI:Hard");
                 color = Color.red;
                 break;
         

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 public class LocationData
@@ -47,11 +48,15 @@ public class LocationData
         int currentLocationIndex = -1;
         // Row 0 is the header and is skipped.
         for (int i = 1; i < entries.Length; i++) {
+            // A blank row, such as the one after a final line break, holds no settings.
+            if (entries[i] == string.Empty) {
+                continue;
+            }
             string[] cells = entries[i].Split(',');
 
-            // A row whose zone column is empty keeps the location of the previous row that named
-            // one.
-            if (cells[1] != string.Empty) {
+            // A row whose location column is empty keeps the location of the previous row that
+            // named one.
+            if (cells[0] != string.Empty) {
                 locationTypeFromCell = Utils.GetEnumElementFromName<LocationType>(cells[0]);
                 currentLocationIndex = (int)locationTypeFromCell;
             }
@@ -72,31 +77,31 @@ public class LocationData
                 // Any nonzero integer in a flag column reads as true.
                 particleSettings.dirtSettings = new DirtSettings {
                     disabled = (int.Parse(cells [colOffset]) == 0) ? false : true,
-                    colorFrontStart = cells[colOffset + 1] == null ? Utils.HexToColor("927B4CFF") : Utils.HexToColor(cells[colOffset + 1]),
-                    colorFrontEnd = cells[colOffset + 2] == null ? Utils.HexToColor("927B4CFF") : Utils.HexToColor(cells[colOffset + 2]),
-                    colorRearStart = cells[colOffset + 3] == null ? Utils.HexToColor("927B4CFF") : Utils.HexToColor(cells[colOffset + 3]),
-                    colorRearEnd = cells[colOffset + 4] == null ? Utils.HexToColor("927B4CFF") : Utils.HexToColor(cells[colOffset + 4]),
-                    sizeStart = float.Parse(cells[colOffset + 5]),
-                    sizeEnd = float.Parse(cells[colOffset + 6]),
-                    speedStart = float.Parse(cells[colOffset + 7]),
-                    speedEnd = float.Parse(cells[colOffset + 8]),
-                    emissionRate = float.Parse(cells[colOffset + 9]),
-                    lifetime = float.Parse(cells[colOffset + 10]),
+                    colorFrontStart = cells[colOffset + 1] == string.Empty ? Utils.HexToColor("927B4CFF") : Utils.HexToColor(cells[colOffset + 1]),
+                    colorFrontEnd = cells[colOffset + 2] == string.Empty ? Utils.HexToColor("927B4CFF") : Utils.HexToColor(cells[colOffset + 2]),
+                    colorRearStart = cells[colOffset + 3] == string.Empty ? Utils.HexToColor("927B4CFF") : Utils.HexToColor(cells[colOffset + 3]),
+                    colorRearEnd = cells[colOffset + 4] == string.Empty ? Utils.HexToColor("927B4CFF") : Utils.HexToColor(cells[colOffset + 4]),
+                    sizeStart = float.Parse(cells[colOffset + 5], CultureInfo.InvariantCulture),
+                    sizeEnd = float.Parse(cells[colOffset + 6], CultureInfo.InvariantCulture),
+                    speedStart = float.Parse(cells[colOffset + 7], CultureInfo.InvariantCulture),
+                    speedEnd = float.Parse(cells[colOffset + 8], CultureInfo.InvariantCulture),
+                    emissionRate = float.Parse(cells[colOffset + 9], CultureInfo.InvariantCulture),
+                    lifetime = float.Parse(cells[colOffset + 10], CultureInfo.InvariantCulture),
                     sizeOverLifetimeDisabled = (int.Parse(cells [colOffset + 11]) == 0) ? false : true,
                 };
 
                 particleSettings.smokeSettings = new SmokeSettings {
                     disabled = (int.Parse(cells [colOffsetSmoke]) == 0) ? false : true,
-                    colorFrontStart = cells[colOffsetSmoke + 1] == null ? Utils.HexToColor("927B4CFF") : Utils.HexToColor(cells[colOffsetSmoke + 1]),
-                    colorFrontEnd = cells[colOffsetSmoke + 2] == null ? Utils.HexToColor("927B4CFF") : Utils.HexToColor(cells[colOffsetSmoke + 2]),
-                    colorRearStart = cells[colOffsetSmoke + 3] == null ? Utils.HexToColor("927B4CFF") : Utils.HexToColor(cells[colOffsetSmoke + 3]),
-                    colorRearEnd = cells[colOffsetSmoke + 4] == null ? Utils.HexToColor("927B4CFF") : Utils.HexToColor(cells[colOffsetSmoke + 4]),
-                    sizeStart = float.Parse(cells[colOffsetSmoke + 5]),
-                    sizeEnd = float.Parse(cells[colOffsetSmoke + 6]),
-                    speedStart = float.Parse(cells[colOffsetSmoke + 7]),
-                    speedEnd = float.Parse(cells[colOffsetSmoke + 8]),
-                    emissionRate = float.Parse(cells[colOffsetSmoke + 9]),
-                    lifetime = float.Parse(cells[colOffsetSmoke + 10]),
+                    colorFrontStart = cells[colOffsetSmoke + 1] == string.Empty ? Utils.HexToColor("927B4CFF") : Utils.HexToColor(cells[colOffsetSmoke + 1]),
+                    colorFrontEnd = cells[colOffsetSmoke + 2] == string.Empty ? Utils.HexToColor("927B4CFF") : Utils.HexToColor(cells[colOffsetSmoke + 2]),
+                    colorRearStart = cells[colOffsetSmoke + 3] == string.Empty ? Utils.HexToColor("927B4CFF") : Utils.HexToColor(cells[colOffsetSmoke + 3]),
+                    colorRearEnd = cells[colOffsetSmoke + 4] == string.Empty ? Utils.HexToColor("927B4CFF") : Utils.HexToColor(cells[colOffsetSmoke + 4]),
+                    sizeStart = float.Parse(cells[colOffsetSmoke + 5], CultureInfo.InvariantCulture),
+                    sizeEnd = float.Parse(cells[colOffsetSmoke + 6], CultureInfo.InvariantCulture),
+                    speedStart = float.Parse(cells[colOffsetSmoke + 7], CultureInfo.InvariantCulture),
+                    speedEnd = float.Parse(cells[colOffsetSmoke + 8], CultureInfo.InvariantCulture),
+                    emissionRate = float.Parse(cells[colOffsetSmoke + 9], CultureInfo.InvariantCulture),
+                    lifetime = float.Parse(cells[colOffsetSmoke + 10], CultureInfo.InvariantCulture),
                     sizeOverLifetimeDisabled = (int.Parse(cells [colOffsetSmoke + 11]) == 0) ? false : true,
                 };
 

@@ -26,8 +26,7 @@ public class PSBarrel : MonoBehaviour, ISaveable {
     JSONClass node = new JSONClass();
     node["lifeAfterCollision"].AsFloat = lifeAfterCollision;
     node["mass"].AsFloat = mass;
-    // Writes the GameObject's current layer, not the layer field that Load sets.
-    node["layer"].AsInt = gameObject.layer;
+    node["layer"].AsInt = layer;
     return node;
   }
 

@@ -20,8 +20,7 @@ public class PSLauncher : MonoBehaviour, ISaveable {
   public JSONClass Save() {
     JSONClass node = new JSONClass();
     node["force"].AsFloat = force;
-    // Writes the GameObject's current layer, not the loaded layer field.
-    node["layer"].AsInt = gameObject.layer;
+    node["layer"].AsInt = layer;
 
     return node;
   }

@@ -22,8 +22,7 @@ public class PSMoney : MonoBehaviour, ISaveable {
   public JSONClass Save() {
     JSONClass node = new JSONClass();
     node["amount"].AsInt = amount;
-    // Writes the GameObject's current layer, not the loaded layer field.
-    node["layer"].AsInt = gameObject.layer;
+    node["layer"].AsInt = layer;
 
     return node;
   }

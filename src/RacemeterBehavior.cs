@@ -34,11 +34,11 @@ public class RacemeterBehavior : MonoBehaviour
 	Vector3 updateBar(LayoutElement bar, Transform bike, Vector3 lastPos)
 	{
 		var bikePos = bike.position;
-		// Moves under 0.1 units on both axes skip the resize, but the returned position still
-		// becomes the next reference point.
+		// Moves under 0.1 units on both axes skip the resize and keep the old reference point, so
+		// slow moves add up until they cross it.
 		if (Mathf.Abs(lastPos.x - bikePos.x) < 0.1f && Mathf.Abs(lastPos.y - bikePos.y) < 0.1f)
 		{
-			return bikePos;
+			return lastPos;
 		}
 
 		// working out some new size for the bar

@@ -261,6 +261,9 @@ public class EngineScriptsTests : EngineTest
         anim.ResetTrigger("Open");
         gift.Open();
         Assert.False(anim.GetBool("Open"));
+        GameObject otherBox = Make("Gift2", null, typeof(Animator), typeof(GiftBoxAnimationBehaviour));
+        otherBox.GetComponent<GiftBoxAnimationBehaviour>().Open();
+        Assert.True(otherBox.GetComponent<Animator>().GetBool("Open"));
         box.SendMessage("OpeningShown");
         box.SendMessage("UnlockingShown");
         gift.Open();
@@ -313,8 +316,10 @@ public class EngineScriptsTests : EngineTest
         Near(100f, meter.barAi.preferredWidth);
 
         player.transform.position = new Vector3(130, 0, 0);
+        ai.transform.position = new Vector3(25.1f, 0, 0);
         Frames(1);
         Near(400f, meter.barPlayer.preferredWidth);
+        Near(100.4f, meter.barAi.preferredWidth);
     }
 
     [Fact]

@@ -30,7 +30,7 @@ public class LevelObjectsTests : EngineTest
 
         root.layer = 4;
         JSONClass saved = barrel.Save();
-        Assert.Equal(4, saved["layer"].AsInt);
+        Assert.Equal(8, saved["layer"].AsInt);
         var copy = Make("Copy");
         Make("Body", copy.transform, typeof(Rigidbody2D), typeof(BarrelBehaviour));
         var copyBarrel = copy.AddComponent<PSBarrel>();
@@ -38,7 +38,7 @@ public class LevelObjectsTests : EngineTest
         copyBarrel.Load(saved);
         Assert.Equal(1f, copy.transform.GetComponentInChildren<BarrelBehaviour>().lifeAfterCollision);
         Assert.Equal(3f, copy.transform.GetComponentInChildren<Rigidbody2D>().mass);
-        Assert.Equal(4, copy.transform.GetComponentInChildren<BarrelBehaviour>().gameObject.layer);
+        Assert.Equal(8, copy.transform.GetComponentInChildren<BarrelBehaviour>().gameObject.layer);
     }
 
     [Fact]
@@ -55,7 +55,7 @@ public class LevelObjectsTests : EngineTest
         psLauncher.Load(node);
         Assert.Equal(250f, launcher.force);
         Assert.Equal(9, launcher.gameObject.layer);
-        Assert.Equal(250f, psLauncher.Save()["force"].AsFloat);
+        Assert.Equal((250f, 9), (psLauncher.Save()["force"].AsFloat, psLauncher.Save()["layer"].AsInt));
 
         GameObject moneyRoot = Make("Money");
         var money = Add<MoneyBehaviour>("Coin", moneyRoot.transform);
@@ -67,7 +67,8 @@ public class LevelObjectsTests : EngineTest
         Assert.Equal(25, money.Amount);
         Assert.Equal(0, money.gameObject.layer);
         psMoney.Load(new JSONClass());
-        Assert.Equal(25, psMoney.Save()["amount"].AsInt);
+        moneyRoot.layer = 3;
+        Assert.Equal((25, 0), (psMoney.Save()["amount"].AsInt, psMoney.Save()["layer"].AsInt));
 
         GameObject crateRoot = Make("Crate");
         var crate = Add<CrateBehaviour>("Box", crateRoot.transform);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using Xunit;
 
@@ -18,7 +19,9 @@ public class LocationsTests : EngineTest
         Assert.Null(locations[3].DirtFront);
         Assert.Null(locations[3].CarCubemap);
 
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
         locations = new LocationData().DefineLocations("Data/LocationDataContainer", "Test/LocationZoneParticleSettings");
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         TrackParticleSettings dirt = locations[2].TrackZones[(int)TrackZoneType.MudZone].dirtSettings;
         Assert.Equal((true, true), (dirt.Disabled, dirt.SizeOverLifetimeDisabled));
         Assert.Equal((1f, 0f, 0f, 128 / 255f), (dirt.ColorFrontStart.r, dirt.ColorFrontStart.g, dirt.ColorFrontStart.b, dirt.ColorFrontStart.a));

@@ -121,7 +121,7 @@ public class ProgressTests : EngineTest
         info.SetDifficulty(RaceDifficultyLevel.Medium);
         Assert.Equal((string.Empty, Color.yellow, 30f), (difficulty.text, difficulty.color, coinPanel.localPosition.y));
         info.SetDifficulty(RaceDifficultyLevel.Hard);
-        Assert.Equal(("Extreme", Color.red, 20f), (difficulty.text, difficulty.color, coinPanel.localPosition.y));
+        Assert.Equal(("Hard", Color.red, 20f), (difficulty.text, difficulty.color, coinPanel.localPosition.y));
         info.SetDifficulty(RaceDifficultyLevel.Extreme);
         Assert.Equal(("Extreme", Color.red, 20f), (difficulty.text, difficulty.color, coinPanel.localPosition.y));
     }
