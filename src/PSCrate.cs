@@ -3,7 +3,7 @@ using jalnemex;
 using jalnemex.SimpleJSON;
 
 public class PSCrate : MonoBehaviour, ISaveable {
-  private CrateBehaviour ccb;
+  private CrateBehaviour crateBehaviour;
   public int count = 1;
 
   /// <summary>
@@ -15,7 +15,7 @@ public class PSCrate : MonoBehaviour, ISaveable {
   }
 
   void Init() {
-    ccb = transform.GetComponentInChildren<CrateBehaviour>();
+    crateBehaviour = transform.GetComponentInChildren<CrateBehaviour>();
     UpdateChildren();
   }
 
@@ -40,14 +40,14 @@ public class PSCrate : MonoBehaviour, ISaveable {
   }
 
   void UpdateChildren() {
-    ccb.count = count;
+    crateBehaviour.count = count;
   }
 
   void OnValidate() {
-    if (ccb == null) {
-      ccb = transform.GetComponentInChildren<CrateBehaviour>();
+    if (crateBehaviour == null) {
+      crateBehaviour = transform.GetComponentInChildren<CrateBehaviour>();
     }
-    if (ccb != null) {
+    if (crateBehaviour != null) {
       UpdateChildren();
     }
   }

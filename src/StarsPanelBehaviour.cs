@@ -8,15 +8,15 @@ public class StarsPanelBehaviour : MonoBehaviour {
     /// <summary>
     /// Indexed view of the three stars so loops can map star count to positions 0..2.
     /// </summary>
-    StarObjectBehaviour[] _starsO = new StarObjectBehaviour[3];
+    StarObjectBehaviour[] _stars = new StarObjectBehaviour[3];
 
     private void Awake() {
         _starOne = transform.Find("StarObject1").GetComponent<StarObjectBehaviour>();
         _starTwo = transform.Find("StarObject2").GetComponent<StarObjectBehaviour>();
         _starThree = transform.Find("StarObject3").GetComponent<StarObjectBehaviour>();
-        _starsO[0] = _starOne;
-        _starsO[1] = _starTwo;
-        _starsO[2] = _starThree;
+        _stars[0] = _starOne;
+        _stars[1] = _starTwo;
+        _stars[2] = _starThree;
     }
 
     /// <summary>
@@ -29,7 +29,7 @@ public class StarsPanelBehaviour : MonoBehaviour {
         }
         if (!willAnimate) {
             for (int i = 0; i < 3; i++) {
-                _starsO[i].Turn(i < stars, false);
+                _stars[i].Turn(i < stars, false);
             }
         }
     }
@@ -40,10 +40,10 @@ public class StarsPanelBehaviour : MonoBehaviour {
     /// </summary>
     public IEnumerator animStars(int stars) {
         for (int i = 0; i < 3; i++) {
-            _starsO[i].Turn(false, false);
+            _stars[i].Turn(false, false);
         }
         for (int i = 0; i < 3; i++) {
-            _starsO[i].Turn(i < stars, true);
+            _stars[i].Turn(i < stars, true);
             if (i < stars) {
                 DataManager.StarsToAnimate++;
             }

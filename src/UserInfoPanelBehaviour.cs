@@ -13,7 +13,7 @@ public class UserInfoPanelBehaviour : MonoBehaviour
   private int _starCount;
   private Transform _star;
   private RectTransform _glint;
-  private Transform _nazis;
+  private Transform _glintFx;
   private Sequence sequence;
 
   private bool _animating;
@@ -31,7 +31,7 @@ public class UserInfoPanelBehaviour : MonoBehaviour
 
     _starCountText = _starPanel.Find("StarsCount").GetComponent<Text>();
     _glint = _starBasePanel.Find("Mask/Glint").GetComponent<RectTransform>();
-    _nazis = _starBasePanel.Find("Mask/Glint/Fx_Glint");
+    _glintFx = _starBasePanel.Find("Mask/Glint/Fx_Glint");
 
     // Three stars per level gives the maximum, e.g. 20 levels show "/60".
     _maxStarCount = (LevelLineupManager.data.GetLevelCount() * 3).ToString();
@@ -48,13 +48,13 @@ public class UserInfoPanelBehaviour : MonoBehaviour
       _animating = true;
       DataManager.StarsToAnimate--;
 
-      Vector3 v3 = _nazis.position;
+      Vector3 glintStartPosition = _glintFx.position;
       sequence = DOTween.Sequence();
 
-      sequence.Append(_nazis.DOBlendableLocalMoveBy(new Vector3(_glint.rect.size.x + 10, 0f, 0f), 0.2f));
+      sequence.Append(_glintFx.DOBlendableLocalMoveBy(new Vector3(_glint.rect.size.x + 10, 0f, 0f), 0.2f));
       // The glint jumps back to its start with no duration so each star sweeps from the same
       // place.
-      sequence.Append(_nazis.DOMoveX(v3.x, 0f));
+      sequence.Append(_glintFx.DOMoveX(glintStartPosition.x, 0f));
       sequence.Append(_star.DOPunchScale(new Vector3(1.4f, 1.4f, 1.4f), 0.2f, 1, 0.3f));
       sequence.OnComplete(AddCount);
     }
@@ -83,16 +83,16 @@ public class UserInfoPanelBehaviour : MonoBehaviour
 
     LevelRecord levelRecord = LevelLineupManager.data.GetLevelFromButtonID(LevelLineupManager.data.LastSelectedButtonID);
 
-    int pro = 0;
+    int lastLevelStars = 0;
 
     if (levelRecord != null && !levelRecord.HasShownStarsAnimation())
     {
-      pro = levelRecord.LevelCollected.BestStars;
+      lastLevelStars = levelRecord.LevelCollected.BestStars;
     }
 
     // Stars from the last level that have not yet been animated are left out, so the animation can
     // count them up.
-    _starCount = DataManager.Stars - pro;
+    _starCount = DataManager.Stars - lastLevelStars;
 
     _starCountText.text = _starCount + "/" + _maxStarCount;
   }

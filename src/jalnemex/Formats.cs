@@ -28,10 +28,7 @@ namespace jalnemex
 		public const string _0_CLND2__CLN_1_CLND2_ = "{0:D2}:{1:D2}";
 		public const string D2 = "D2";
 		public const string _CLN = ":";
-		/// <summary>
-		/// The constant name says 42 but the markup emits size 32; go by the string value.
-		/// </summary>
-		public const string _0__SIZE42_1__SIZE = "{0} <size=32>{1}</size>";
+		public const string _0__SIZE32_1__SIZE = "{0} <size=32>{1}</size>";
 		public const string _0__SIZE26_1__SIZE = "{0} <size=26>{1}</size>";
 		public const string _0__SIZE18_1__SIZE = "{0} <size=18>{1}</size>";
 		public const string _0__SIZE46_1__SIZE = "{0} <size=46>{1}</size>";
