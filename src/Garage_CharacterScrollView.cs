@@ -124,14 +124,14 @@ public class Garage_CharacterScrollView : MonoBehaviour
 					GameObject.Destroy(child.gameObject);
 				}
 				
-				Garage_CharacterBehaviour sb;
+				Garage_CharacterBehaviour characterBehaviour;
 				Toggle tog;
 				GameObject characterItemGO;
 				GameObject characterItemPrefab = Resources.Load("Prefabs/UI/Garage_Character") as GameObject;
 				ToggleGroup toggleGroup = _container.GetComponent<ToggleGroup>();
 				for (int i = 0; i < BikeLineupManager.LengthOfBikes(); ++i)
 				{
-					characterItemGO = GameObject.Instantiate(characterItemPrefab) as GameObject;
+					characterItemGO = GameObject.Instantiate(characterItemPrefab);
 					characterItemGO.name = "Garage_Character" + i;
 					characterItemGO.layer = LayerMask.NameToLayer("UI");
 					characterItemGO.transform.SetParent(_container);
@@ -139,15 +139,15 @@ public class Garage_CharacterScrollView : MonoBehaviour
 					RectTransform characterRectTransform = characterItemGO.GetComponent<RectTransform>();
 					characterRectTransform.localPosition = new Vector3(0.0f,0.0f,0.0f);
 					
-					sb = characterItemGO.GetComponent<Garage_CharacterBehaviour>();
-					sb.scrollRectTransform = _scrollRectTransform;
-					sb.scrollRect = _scrollRect;
+					characterBehaviour = characterItemGO.GetComponent<Garage_CharacterBehaviour>();
+					characterBehaviour.scrollRectTransform = _scrollRectTransform;
+					characterBehaviour.scrollRect = _scrollRect;
 					// StyleID equals the list index, the same index PressedItem and the toggle
 					// list use.
-					sb.StyleID = i;
-					sb.SetLayout( 0.0f, _scrollRectTransform.rect.height );
-					sb.clickIndexDelegate.indexDelegate = PressedItem;
-					_characterBehaviours.Add(sb);
+					characterBehaviour.StyleID = i;
+					characterBehaviour.SetLayout( 0.0f, _scrollRectTransform.rect.height );
+					characterBehaviour.clickIndexDelegate.indexDelegate = PressedItem;
+					_characterBehaviours.Add(characterBehaviour);
 
 					tog = characterItemGO.GetComponent<Toggle>();
 					tog.isOn = false;
@@ -205,12 +205,10 @@ public class Garage_CharacterScrollView : MonoBehaviour
 
 	private void SnapTo(RectTransform target, float duration,int myindex)
 	{
-		Vector2 con = _contentRectTransform.anchoredPosition;
-		float startX = con.x;
-		float targetX = 0.0f;
+		float startX = _contentRectTransform.anchoredPosition.x;
 		// Shift content so the target's centre lands on the viewport centre; e.g. half width 300,
 		// content at 0, target at 500 gives targetX -200.
-		targetX = Vector2.right.x * _halfScrollRectX + _scrollRect.transform.InverseTransformPoint(_contentRectTransform.position).x - _scrollRect.transform.InverseTransformPoint(target.position).x;	
+		float targetX = Vector2.right.x * _halfScrollRectX + _scrollRect.transform.InverseTransformPoint(_contentRectTransform.position).x - _scrollRect.transform.InverseTransformPoint(target.position).x;	
 		
 		if (_tweener != null && _tweener.IsPlaying())
 		{

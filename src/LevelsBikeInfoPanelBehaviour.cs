@@ -34,7 +34,7 @@ public class LevelsBikeInfoPanelBehaviour : MonoBehaviour
     Utils.Log("BikeInfoPanelBehavior " + reqData.BikeGarageRecord.DisplayName, Utils.LogType.DEBUG, false);
     // Reference comparison, so passing the same record again skips the rebuild, while an equal but
     // distinct record still reloads.
-    if((object)_bikeRecord != (object)reqData)
+    if(_bikeRecord != reqData)
     {
       _bikeRecord = reqData;
       _initialized = true;

@@ -36,7 +36,7 @@ public class LevelsBikeRequirementRowBehaviour : MonoBehaviour
     // flag keeps it from running twice.
     Awake();
 
-      if ((object)req != (object)_requirement)
+      if (req != _requirement)
       {
         _requirement = req;
 

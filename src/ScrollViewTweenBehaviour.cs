@@ -25,11 +25,11 @@ public class ScrollViewTweenBehaviour : MonoBehaviour
 
     if (buttonID != string.Empty)
     {
-      RectTransform sP;
+      RectTransform buttonRect;
 
-      if (GetButtonLocation(buttonID, out sP))
+      if (GetButtonLocation(buttonID, out buttonRect))
       {
-        SnapTo(sP);
+        SnapTo(buttonRect);
       }
     }
   }
@@ -62,11 +62,7 @@ public class ScrollViewTweenBehaviour : MonoBehaviour
 
   private string GetSelectedButtonID()
   {
-    string buttonID = LevelLineupManager.data.LastSelectedButtonID;
-
-    buttonID = LevelLineupManager.data.GetNextLevelButtonID(buttonID);
-
-    return buttonID;
+    return LevelLineupManager.data.GetNextLevelButtonID(LevelLineupManager.data.LastSelectedButtonID);
   }
 
   public void SnapTo(RectTransform target)
